@@ -4,6 +4,52 @@ using System.IO;
 namespace Burbulator
 {
     /// <summary>
+    /// Delegate types for the native functions, bound to BurbulatorDll_x86 or BurbulatorDll_x64 by
+    /// the size of a pointer; each has exactly the signature of the DllImport declarations.
+    /// </summary>
+    class BurbulatorDll
+    {
+        public delegate uint smdif_ov3(int Nspecies, [System.Runtime.InteropServices.In()] double[] M, [System.Runtime.InteropServices.In()] double[] D,
+            int Nchannels, [System.Runtime.InteropServices.In()] double[] q, [System.Runtime.InteropServices.In()] double[] q_bg,
+            [System.Runtime.InteropServices.In()] double[] k_rad, [System.Runtime.InteropServices.In()] double[] k_nrad,
+            double box_xy, double box_z, int focus_type, [System.Runtime.InteropServices.In()] double[] focus_param, double dt, uint N_ph_max,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] data_T, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] data_t,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] data_N, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] data_species,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] int[] data_molecule, ref uint T0, ref int Nmolecules,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] x, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] y,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] z, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] species,
+            int rmt1seed, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] rmt1state, ref int rmt1left, int rmt2seed,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] rmt2state, ref int rmt2left);
+
+
+        public delegate uint smdif_ov4(int Nspecies, [System.Runtime.InteropServices.In()] double[] M, [System.Runtime.InteropServices.In()] double[] D,
+            int Nchannels, [System.Runtime.InteropServices.In()] double[] q, [System.Runtime.InteropServices.In()] double[] dq, [System.Runtime.InteropServices.In()] double[] q_bg,
+            [System.Runtime.InteropServices.In()] double[] k_rad, [System.Runtime.InteropServices.In()] double[] k_nrad,
+            double box_xy, double box_z, int focus_type, [System.Runtime.InteropServices.In()] double[] focus_param, double dt, uint N_ph_max,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] data_T, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] data_t,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] data_N, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] data_species,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] int[] data_molecule, ref uint T0, ref int Nmolecules,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] x, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] y,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] z, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] species,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] rdq, int rmt1seed, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] rmt1state, ref int rmt1left, int rmt2seed,
+            [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] rmt2state, ref int rmt2left);
+
+        public delegate int data2spc132_tac(int pulsed_exc, int N_channels, [System.Runtime.InteropServices.In()] uint[] data_T,
+            [System.Runtime.InteropServices.In()] double[] data_t, [System.Runtime.InteropServices.In()] short[] data_N,
+            [System.Runtime.InteropServices.In()] short[] data_species, [System.Runtime.InteropServices.In()] int[] data_molecule,
+            uint N_photons, double tw, [System.Runtime.InteropServices.In()] ushort[] ch_conversion, int N_tac_channels, double tac_dt, double laser_period,
+            double[] F, int[] lookup, [System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Out()] byte[] spc_data, ref uint MT_ov, ref uint spc_i, bool spcformat,
+            [System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Out()] uint[]  rmt2state, ref int rmt2left);
+
+        public delegate uint rotdiff(double D, double tau, double r0, double l1, double l2, double q, double dt, uint N_ph_max,
+           [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] data_T, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] double[] data_t,
+        [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] data_N, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] short[] data_species,
+        [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] int[] data_molecule, ref uint T0, ref double x, ref double y, ref double z,
+        int rmt1seed, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] rmt1state, ref int rmt1left, int rmt2seed,
+        [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] uint[] rmt2state, ref int rmt2left);
+    }
+
+    /// <summary>
     /// Class containing all the externary linked unmanaged functions in the DLL
     /// </summary>
     class BurbulatorDll_x86

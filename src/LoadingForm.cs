@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.ComponentModel;
-using DSPIO;
-using GPTools;
 using NumericControls;
-using ProgressLib;
 
 namespace Burbulator
 {
