@@ -528,7 +528,7 @@ namespace Burbulator
                 }
             }
             else if (e.Button == MouseButtons.Right && Directory.Exists(CurrentPath.Text))
-                Process.Start(CurrentPath.Text);
+                OpenWithDesktop(CurrentPath.Text);
         }
 
         private void checkboxRedON_CheckedChanged(object sender, EventArgs e)
@@ -976,7 +976,19 @@ namespace Burbulator
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Process.Start(Application.StartupPath + Path.DirectorySeparatorChar + "burbulator help.pdf");
+            OpenWithDesktop(Application.StartupPath + Path.DirectorySeparatorChar + "burbulator help.pdf");
+        }
+
+        /// <summary>
+        /// Opens a file or folder with the desktop's program for it. Mono's shell execute cannot
+        /// open documents, so on Unix the path goes to xdg-open.
+        /// </summary>
+        private static void OpenWithDesktop(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + path + "\"");
+            else
+                Process.Start(path);
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
