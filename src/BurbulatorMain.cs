@@ -1527,6 +1527,9 @@ namespace Burbulator
 
                 if (PulsedON.Checked)
                 {
+                    // TauRho2PS hands back four-element sets; a pattern file fills whole channel arrays
+                    chiP = new double[tac_params.NChannels];
+                    chiS = new double[tac_params.NChannels];
                     if (molecules_tr[j].UseTauRho.Checked)
                         aFSCon.TauRho2PS(molecules_tr[j].TauGreen.Value, molecules_tr[j].RhoGreen.Value, aniso_params,
                             ref chiP, ref chiS);

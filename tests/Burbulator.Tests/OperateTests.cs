@@ -151,6 +151,18 @@ namespace Burbulator.Tests
                 species.UseTauRho.Checked = false;
                 Ui.Start(main, folder);
                 Assert.InRange(Records.DecayTime(Records.Read(folder), (int)(3.2 / TacDt), (int)(10.2 / TacDt), TacDt), 3.6, 4.4);
+
+                // the pattern after a species with tau and rho gives the same decay
+                MoleculeTR second = Ui.Get<MoleculeTR[]>(main, "molecules_tr")[1];
+                Ui.Species(main, 1).Is_On.Checked = true;
+                species.UseTauRho.Checked = true;
+                species.TauGreen.Value = 4;
+                second.DecayPatternFullName = folder + "pattern.txt";
+                second.UseTauRho.Checked = false;
+                RunOpenVDll run = new RunOpenVDll();
+                Ui.Call(main, "CollectData", run);
+                for (int i = 0; i < 4096; i += 64)
+                    Assert.Equal(run.F[i], run.F[2 * 4096 + i], 2);
                 main.Close();
             });
         }
