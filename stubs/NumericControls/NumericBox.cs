@@ -168,10 +168,13 @@ namespace NumericControls
 
         /// <summary>
         /// Takes the typed text as the new value, or shows the value again when it is no number.
+        /// Text the user left as shown is not parsed, so the display format never rounds the value.
         /// </summary>
         private void Commit()
         {
             double typed;
+            if (text.Text == value.ToString(format, CultureInfo.CurrentCulture))
+                return;
             if (!isIndicator && double.TryParse(text.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out typed))
                 RawValue = typed;
             else
