@@ -827,6 +827,7 @@ namespace Burbulator
             Bitmap bm = new Bitmap(this.Width, this.Height);
             DrawToBitmap(bm, new Rectangle(0, 0, this.Width, this.Height));
             e.Graphics.DrawImage(bm, new Point(0, 0));
+            bm.Dispose();
 
 
         }
@@ -966,7 +967,7 @@ namespace Burbulator
                 running_canceled = true;
                 backgroundWorker1.CancelAsync();
                 backgroundWorker2.CancelAsync();
-                tasks.Clear();
+                lock (tasks) tasks.Clear();
                 initialNtasks = 0;
                 progress_text.Text = "Please wait...";
                 stop_button.Text = "Quit";
@@ -1266,6 +1267,12 @@ namespace Burbulator
                                   "Backgroundworker still busy", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     backgroundWorker1.Dispose();
                 else return;
+            // Dispose does not stop worker 1: its cancelled step has to end before it starts again
+            while (backgroundWorker1.IsBusy)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
 
             is_running = true;
             running_canceled = false;
@@ -1546,7 +1553,7 @@ namespace Burbulator
                     // keeps the summed brightness either way. E.g. p 3, s 1: q_total 4, fraction
                     // 0.75.
                     q_total = molecules_cw[j].QGreenP.Value + molecules_cw[j].QGreenS.Value;
-                    if (!OverrideBrightness.Checked)
+                    if (!OverrideBrightness.Checked && q_total > 0)
                         fraction_p = molecules_cw[j].QGreenP.Value / q_total;
                     rundll.q[i * rundll.NChannels] = q_total * fraction_p;
                     rundll.q[i * rundll.NChannels + 1] = q_total * (1 - fraction_p);
@@ -1562,7 +1569,7 @@ namespace Burbulator
                                       ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * i + 2), ref fraction_p);
 
                         q_total = molecules_cw[j].QRedP.Value + molecules_cw[j].QRedS.Value;
-                        if (!OverrideBrightness.Checked)
+                        if (!OverrideBrightness.Checked && q_total > 0)
                             fraction_p = molecules_cw[j].QRedP.Value / q_total;
                         rundll.q[i * rundll.NChannels + 2] = q_total * fraction_p;
                         rundll.q[i * rundll.NChannels + 3] = q_total * (1 - fraction_p);
@@ -1579,7 +1586,7 @@ namespace Burbulator
                                       ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * i + 4), ref fraction_p);
 
                         q_total = molecules_cw[j].QYellowP.Value + molecules_cw[j].QYellowS.Value;
-                        if (!OverrideBrightness.Checked)
+                        if (!OverrideBrightness.Checked && q_total > 0)
                             fraction_p = molecules_cw[j].QYellowP.Value / q_total;
                         rundll.q[i * rundll.NChannels + 4] = q_total * fraction_p;
                         rundll.q[i * rundll.NChannels + 5] = q_total * (1 - fraction_p);
@@ -1690,16 +1697,17 @@ namespace Burbulator
         }
 
         /// <summary>
-        /// Takes tasks until the queue is empty; the second worker runs the same loop, so the two
-        /// split the queue between them.
+        /// Takes tasks until the queue is empty or the run is stopped; the second worker runs the
+        /// same loop, so the two split the queue between them.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (tasks.Count > 0)
+            while (tasks.Count > 0 && !((BackgroundWorker)sender).CancellationPending)
             {
                 RunOpenVDll task;
                 lock (tasks)
                 {
+                    if (tasks.Count == 0) break;
                     task = tasks.Dequeue();
                     taskforbg1 = initialNtasks - tasks.Count;
                 }
@@ -1730,11 +1738,12 @@ namespace Burbulator
         {
             // Loops while -- IN BOTH THREADS --
             // tasks.Count > 0. Thus, it is okay to use two background workers.
-            while (tasks.Count > 0)
+            while (tasks.Count > 0 && !((BackgroundWorker)sender).CancellationPending)
             {
                 RunOpenVDll task;
                 lock (tasks)
                 {
+                    if (tasks.Count == 0) break;
                     task = tasks.Dequeue();
                     taskforbg2 = initialNtasks - tasks.Count;
                 }

@@ -348,7 +348,9 @@ namespace Burbulator
             j = 1;
             limit = Math.Min(TACOptions.NChannels - 1, nlaser + j);
 
-            // force the integrated irf to be 1 count
+            // force the integrated irf to be 1 count, on copies: the caller convolves with its own
+            irf_vv = (double[])irf_vv.Clone();
+            irf_vh = (double[])irf_vh.Clone();
             NormPattern(ref irf_vv);
             NormPattern(ref irf_vh);
 
@@ -406,7 +408,9 @@ namespace Burbulator
             j = 1;
             limit = Math.Min(TACOptions.NChannels - 1, nlaser + j);
 
-            // force the integrated irf to be 1 count
+            // force the integrated irf to be 1 count, on copies: the caller convolves with its own
+            irf_vv = (double[])irf_vv.Clone();
+            irf_vh = (double[])irf_vh.Clone();
             NormPattern(ref irf_vv);
             NormPattern(ref irf_vh);
 
@@ -421,7 +425,9 @@ namespace Burbulator
             // determine perpendicular to bg fraction. We assume bg_vv and bg_vh have the same unity
             perptobg_v = SumPattern(bg_vv) / (SumPattern(bg_vv) + SumPattern(bg_vh));
 
-            // this is the normal procedure for IRF but uses the background patterns...
+            // this is the normal procedure for IRF but uses copies of the background patterns...
+            bg_vv = (double[])bg_vv.Clone();
+            bg_vh = (double[])bg_vh.Clone();
             NormPattern(ref bg_vv);
             NormPattern(ref bg_vh);
             ch = j;

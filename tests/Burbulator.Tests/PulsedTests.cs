@@ -31,6 +31,12 @@ namespace Burbulator.Tests
             Ui.Run(() =>
             {
                 BurbulatorMain main = StartPulsed();
+                // the scatter brightness leaves the IRF of the species as it is
+                RunOpenVDll scatter = new RunOpenVDll(), none = new RunOpenVDll();
+                Ui.Call(main, "CollectData", scatter);
+                Ui.Get<BackgroundCW>(main, "background").QGreenScatter.Value = 0;
+                Ui.Call(main, "CollectData", none);
+                Assert.True(scatter.F.Take(2 * 4096).Zip(none.F, (a, b) => Math.Abs(a - b)).Max() < 1e-9);
                 string folder = Ui.TempFolder();
                 Ui.Start(main, folder);
                 var photons = Records.Read(folder);
@@ -76,9 +82,14 @@ namespace Burbulator.Tests
                     string.Join(" ", peaks.Select(p => i == p ? "1" : "0"))));
                 Ui.Get<MiscParameters.TACOptions>(main, "tac_params").IRFFullName = file;
                 Ui.Get<CheckBox>(main, "GaussianIRF").Checked = false;
+                Ui.Get<CheckBox>(main, "OverrideBrightness").Checked = false;
+                Ui.Species(main, 0).QYellowP.Value = 0;
+                Ui.Species(main, 0).QYellowS.Value = 0;
 
                 RunOpenVDll run = new RunOpenVDll();
                 Ui.Call(main, "CollectData", run);
+                // no yellow brightness gives no yellow photons
+                Assert.Equal(new double[] { 0, 0 }, run.q.Skip(4).Take(2));
                 for (int channel = 0; channel < 6; channel++)
                 {
                     // F of species 1 in this channel rises after the colour's own IRF, not before

@@ -97,9 +97,17 @@ namespace Burbulator.Tests
                 Ui.Call(main, "start_button_Click", main, EventArgs.Empty);
                 Ui.PumpUntil(() => File.Exists(folder + "m002.spc"));
                 Ui.Call(main, "stopToolStripMenuItem_Click", main, EventArgs.Empty);
+                // a new start while worker 1 still ends its step, the restart confirmed
+                string again = Ui.TempFolder();
+                Ui.Box(main, "NPhotons").Value = 3000;
+                Ui.Call(main, "Enqueue", again);
+                var restart = Ui.Answer(DialogResult.OK);
+                Ui.Call(main, "Run");
+                Assert.Single(restart);
                 Ui.WaitForRun(main);
                 int files = Directory.GetFiles(folder, "m*.spc").Length;
                 Assert.InRange(files, 3, 1000);
+                Assert.InRange(Records.Read(again).Count, 3000, 3010);
                 Assert.Equal("Quit", Ui.Get<Button>(main, "stop_button").Text);
                 main.Close();
             });
