@@ -27,32 +27,29 @@ namespace Burbulator
             // prima riga, a parte di F
             F[0] = p[0] / 2.0;
             int i;
-            int j = _channelSplit;
-            for (; j < 0; j++)
+            int j;
+            for (j = _channelSplit; j < 0; j++)
             {
-                F[0] += p[(0) + j];
+                F[0] += p[j];
             }
-            F[0] += p[(0) + 1] / 2.0;
-            i = 1;
-            for (; i < TACOptions.NChannels - 1; i++)
+            F[0] += p[1] / 2.0;
+            for (i = 1; i < TACOptions.NChannels - 1; i++)
             {
-                F[i] = F[i - 1] + p[(i) + 0] / 2.0;
-                j = _channelSplit;
-                for (; j < 0; j++)
+                F[i] = F[i - 1] + p[i] / 2.0;
+                for (j = _channelSplit; j < 0; j++)
                 {
-                    F[i] += p[(i) + j];
+                    F[i] += p[i + j];
                 }
-                F[i] += p[(i) + 1] / 2.0;
+                F[i] += p[i + 1] / 2.0;
             }
 
             i = TACOptions.NChannels - 1;
-            F[i] = F[i - 1] + p[(i) + 0] / 2.0;
-            j = _channelSplit;
-            for (; j < 0; j++)
+            F[i] = F[i - 1] + p[i] / 2.0;
+            for (j = _channelSplit; j < 0; j++)
             {
-                F[i] += p[(i) + j];
+                F[i] += p[i + j];
             }
-            F[i] += p[(i + 1 - 1) + 0] / 2.0;
+            F[i] += p[i] / 2.0;
         }
 
         /// <summary>
@@ -86,7 +83,7 @@ namespace Burbulator
             for (int j = 1; j < TACOptions.NChannels; j++)
             {
                 // MAT utilizza qui 1 fisso
-                while (F[i] / F[TACOptions.NChannels - 1] <= ((double)j) / ((double)TACOptions.NChannels) && i < TACOptions.NChannels - 1)
+                while (F[i] / F[TACOptions.NChannels - 1] <= (double)j / TACOptions.NChannels && i < TACOptions.NChannels - 1)
                 {
                     i++;
                 }
@@ -169,12 +166,12 @@ namespace Burbulator
 
         public void FastConv(double[] p, double[] irf, ref double[] p_conv, ref double[] F, ref double q, ref int[] lookup)
         {
-            int i = 0;
+            int i;
 
             // Laser period in bins, rounded to nearest with exact halves going down: period 12.5
             // and dt 0.05 give 250.
             int nlaser = (int)Math.Ceiling((TACOptions.LaserPeriod / TACOptions.TACdt) - 0.5);
-            int k = 1;
+            int k;
             int limit;
             double fronte;
             double app_laser;
@@ -205,8 +202,7 @@ namespace Burbulator
                 fronte = 0.0;
 
 
-                i = 1;
-                for (; i <= limit; i++)
+                for (i = 1; i <= limit; i++)
                 {
                     // Recursive trapezoid convolution with a single exponential: the running value
                     // decays one bin and picks up half of the previous and current IRF samples, so
@@ -214,18 +210,17 @@ namespace Burbulator
                     fronte = (fronte + dtOverTwo * irf[i - _channelSplit]) * app_laser + dtOverTwo * irf[i];
 
                     // add to convolution
-                    p_conv[i] += fronte * p[(j) * 2 + 0];
+                    p_conv[i] += fronte * p[j * 2];
                 }
 
                 // extrapolates the fronte to the "_ - k", wo convolution, sort of "switching off the conv. now" method...
                 fronte *= Math.Exp(-((nlaser - limit + k) * TACOptions.TACdt) / p[j * 2 + 1]);
 
                 // from k to nc-1, only convolute with the dark decay
-                i = k; // this is the datashift
-                for (; i <= limit; i++)
+                for (i = k; i <= limit; i++) // k is the datashift
                 {
                     fronte *= app_laser;
-                    p_conv[i] += fronte * p[(j) * 2 + 0] * app_dark;
+                    p_conv[i] += fronte * p[j * 2] * app_dark;
                 }
             }
 
@@ -233,8 +228,7 @@ namespace Burbulator
             // the normalized function and the lookup table
             build_F(F, p_conv);
             q = F[TACOptions.NChannels - 1];
-            i = 0;
-            for (; i < TACOptions.NChannels; i++)
+            for (i = 0; i < TACOptions.NChannels; i++)
             {
                 F[i] /= q;
             }
@@ -345,7 +339,6 @@ namespace Burbulator
             int limit;
             int c;
 
-            j = 1;
             limit = Math.Min(TACOptions.NChannels - 1, nlaser + j);
 
             // force the integrated irf to be 1 count, on copies: the caller convolves with its own
@@ -355,8 +348,7 @@ namespace Burbulator
             NormPattern(ref irf_vh);
 
             // correct IRF to match the integrated total fluorescence
-            c = j;
-            for (; c <= limit; c++)
+            for (c = j; c <= limit; c++)
             {
                 irf_vv[c] *= q_scatter;
                 irf_vh[c] *= q_scatter;
@@ -366,8 +358,7 @@ namespace Burbulator
             // q_dark 10 with limit 251 gives 0.02 per bin. If limit equals j this divides by zero.
             double dark_ct = q_dark / 2 / (limit - j);
 
-            c = 0;
-            for (; c < j; c++)
+            for (c = 0; c < j; c++)
             {
                 vv[c] = 0.0;
                 vh[c] = 0.0;
@@ -405,7 +396,6 @@ namespace Burbulator
             int ch;
             double perptobg_v;
 
-            j = 1;
             limit = Math.Min(TACOptions.NChannels - 1, nlaser + j);
 
             // force the integrated irf to be 1 count, on copies: the caller convolves with its own
@@ -415,8 +405,7 @@ namespace Burbulator
             NormPattern(ref irf_vh);
 
             // correct IRF to match the integrated total fluorescence
-            ch = j;
-            for (; ch <= limit; ch++)
+            for (ch = j; ch <= limit; ch++)
             {
                 irf_vv[ch] *= q_scatter;
                 irf_vh[ch] *= q_scatter;
@@ -430,16 +419,14 @@ namespace Burbulator
             bg_vh = (double[])bg_vh.Clone();
             NormPattern(ref bg_vv);
             NormPattern(ref bg_vh);
-            ch = j;
-            for (; ch <= limit; ch++)
+            for (ch = j; ch <= limit; ch++)
             {
                 bg_vv[ch] *= q_dark;
                 bg_vh[ch] *= q_dark;
             }
 
 
-            ch = 0;
-            for (; ch < j; ch++)
+            for (ch = 0; ch < j; ch++)
             {
                 vv[ch] = 0.0;
                 vh[ch] = 0.0;
