@@ -50,7 +50,7 @@ namespace Burbulator
     }
 
     /// <summary>
-    /// Class containing all the externary linked unmanaged functions in the DLL
+    /// Class containing all the externally linked unmanaged functions in the DLL
     /// </summary>
     class BurbulatorDll_x86
     {
@@ -247,7 +247,7 @@ namespace Burbulator
             // times that. This extra space absorbs what one pass can append before the flush loop
             // drains it, because a pass always starts with spc_i below spc_bufsize.
             int spc_bufsize = (int)N_ph_max_perfile * 4;
-            byte[] spcdata = new byte[(spc_bufsize) * 4];
+            byte[] spcdata = new byte[spc_bufsize * 4];
 
             uint T0 = 0;
             int N_molecules = 0;
@@ -301,7 +301,7 @@ namespace Burbulator
                 // Nloop counts detected photons, so it only grows by the number the native call
                 // returns. If a pass returns zero, the loop will not end unless the run is
                 // cancelled.
-                Nloop += (uint)Ndetected;
+                Nloop += Ndetected;
 
                 // The seeds are used once: after the first call the state lives in
                 // rmt1state/rmt2state and rmt1left/rmt2left. Passing -1 afterwards makes the
@@ -413,7 +413,7 @@ namespace Burbulator
             int[] data_molecule = new int[N_ph_max_perfile * 2]; 
 
             int spc_bufsize = (int)N_ph_max_perfile * 4;
-            byte[] spcdata = new byte[(spc_bufsize) * 4];
+            byte[] spcdata = new byte[spc_bufsize * 4];
 
             uint T0 = 0;
             double x_pol = 0;
@@ -442,7 +442,7 @@ namespace Burbulator
                 Ndetected = rotdiff(D, tau, r0, l1, l2, q, dt, Math.Min(N_ph_max_perfile, N_ph_max - Nloop), data_T, data_t, data_N, data_species,
                     data_molecule, ref T0, ref x_pol, ref y_pol, ref z_pol, rmt1seed, rmt1state, ref rmt1left, rmt2seed, rmt2state, ref rmt2left);
 
-                Nloop += (uint)Ndetected;
+                Nloop += Ndetected;
 
                 // As in the diffusion run, -1 after the first call keeps the generator state
                 // instead of reseeding.
