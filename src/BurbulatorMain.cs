@@ -241,8 +241,8 @@ namespace Burbulator
 
 
             Application.DoEvents();
-            // This value equals NSpecies and is what lets the splash thread leave its loop.
-            LoadProgress = 10;
+            // This is what lets the splash thread leave its loop.
+            LoadProgress = NSpecies;
             Activate();
 
         }
@@ -1096,7 +1096,7 @@ namespace Burbulator
             gpform.AnisoParameters = aniso_params;
             gpform.CurrentPath = CurrentPath.Text;
 
-            SpreadsheetAscii GenPTimWorldFile = new SpreadsheetAscii();
+            SpreadsheetAscii irfFile = new SpreadsheetAscii();
 
             double[] tempDataP = new double[tac_params.NChannels];
             double[] tempDataS = new double[tac_params.NChannels];
@@ -1136,14 +1136,14 @@ namespace Burbulator
             }
             else
             {
-                SpreadsheetAscii.SpreadsheetInfo TACInfo = GenPTimWorldFile.GetSpreadsheetInfo(tac_params.IRFFullName);
-                GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDataP, 1);
+                SpreadsheetAscii.SpreadsheetInfo TACInfo = irfFile.GetSpreadsheetInfo(tac_params.IRFFullName);
+                irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataP, 1);
                 // A file's column count decides how many IRFs it holds: 2 = one p/s pair for all
                 // colours, 4 = green and red pairs with yellow copying green, 6 = one pair per
                 // colour. Any other count copies column 1 everywhere.
                 if (TACInfo.NColumns == 2)
                 {
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
                     tempDataP.CopyTo(tempDatarP, 0);
                     tempDataS.CopyTo(tempDatarS, 0);
                     tempDataP.CopyTo(tempDatayP, 0);
@@ -1151,19 +1151,19 @@ namespace Burbulator
                 }
                 else if (TACInfo.NColumns == 4)
                 {
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarP, 3);
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarS, 4);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarP, 3);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarS, 4);
                     tempDataP.CopyTo(tempDatayP, 0);
                     tempDataS.CopyTo(tempDatayS, 0);
                 }
                 else if (TACInfo.NColumns == 6)
                 {
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarP, 3);
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarS, 4);
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDatayP, 5);
-                    GenPTimWorldFile.ReadY<double>(tac_params.IRFFullName, ref tempDatayS, 6);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarP, 3);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarS, 4);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatayP, 5);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatayS, 6);
                 }
                 else
                 {
@@ -1356,8 +1356,8 @@ namespace Burbulator
             rundll.q_bg = new double[rundll.NChannels];
 
             // Load background pattern or calculate it
-            double[] tempData21 = new double[tac_params.NChannels]; // I_scatter 3D pattern
-            double[] tempData22 = new double[tac_params.NChannels];
+            double[] bgDataP = new double[tac_params.NChannels]; // Background pattern, p and s
+            double[] bgDataS = new double[tac_params.NChannels];
             // Parallel share of dark counts: from the pattern file's p/s sums, or half when it is
             // plain dark counts. E.g. sums 600 and 400 give 0.6.
             double fraction_parallel = 0; // I_dark 3D fraction
@@ -1365,8 +1365,8 @@ namespace Burbulator
             {
                 if (!BackgroundDark.Checked)
                 {
-                    tempFile.ReadXY<double>(tac_params.BgFullName, ref tempData21, ref tempData22, 1, 2);
-                    fraction_parallel = aFSCon.SumPattern(tempData21) / (aFSCon.SumPattern(tempData21) + aFSCon.SumPattern(tempData22));
+                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 1, 2);
+                    fraction_parallel = aFSCon.SumPattern(bgDataP) / (aFSCon.SumPattern(bgDataP) + aFSCon.SumPattern(bgDataS));
                 }
                 else fraction_parallel = 1 / 2.0;
 
@@ -1383,8 +1383,8 @@ namespace Burbulator
                     {
                         // Background files use the same column pairs as IRF files: 1–2 green, 3–4
                         // red, 5–6 yellow.
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref tempData21, ref tempData22, 3, 4);
-                        fraction_parallel = aFSCon.SumPattern(tempData21) / (aFSCon.SumPattern(tempData21) + aFSCon.SumPattern(tempData22));
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 3, 4);
+                        fraction_parallel = aFSCon.SumPattern(bgDataP) / (aFSCon.SumPattern(bgDataP) + aFSCon.SumPattern(bgDataS));
                     }
                     else fraction_parallel = 1 / 2.0;
 
@@ -1398,8 +1398,8 @@ namespace Burbulator
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref tempData21, ref tempData22, 5, 6);
-                        fraction_parallel = aFSCon.SumPattern(tempData21) / (aFSCon.SumPattern(tempData21) + aFSCon.SumPattern(tempData22));
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 5, 6);
+                        fraction_parallel = aFSCon.SumPattern(bgDataP) / (aFSCon.SumPattern(bgDataP) + aFSCon.SumPattern(bgDataS));
                     }
                     else fraction_parallel = 1 / 2.0;
 
@@ -1492,8 +1492,8 @@ namespace Burbulator
             {
                 if (!BackgroundDark.Checked)
                 {
-                    tempFile.ReadXY<double>(tac_params.BgFullName, ref tempData21, ref tempData22, 1, 2);
-                    aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, tempDataP, tempDataS, tempData21, tempData22, aniso_params, ref chiP, ref chiS);
+                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 1, 2);
+                    aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, tempDataP, tempDataS, bgDataP, bgDataS, aniso_params, ref chiP, ref chiS);
                 }
                 else aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, tempDataP, tempDataS, aniso_params, ref chiP, ref chiS);
                 // false means the pattern is not convolved again, since ScatterDark2PS already
@@ -1504,8 +1504,8 @@ namespace Burbulator
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref tempData21, ref tempData22, 3, 4);
-                        aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, tempDatarP, tempDatarS, tempData21, tempData22, aniso_params, ref chiP, ref chiS);
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 3, 4);
+                        aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, tempDatarP, tempDatarS, bgDataP, bgDataS, aniso_params, ref chiP, ref chiS);
                     }
                     else aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, tempDatarP, tempDatarS, aniso_params, ref chiP, ref chiS);
 
@@ -1515,8 +1515,8 @@ namespace Burbulator
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref tempData21, ref tempData22, 5, 6);
-                        aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, tempDatayP, tempDatayS, tempData21, tempData22, aniso_params, ref chiP, ref chiS);
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 5, 6);
+                        aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, tempDatayP, tempDatayS, bgDataP, bgDataS, aniso_params, ref chiP, ref chiS);
                     }
                     else aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, tempDatayP, tempDatayS, aniso_params, ref chiP, ref chiS);
 
