@@ -1098,12 +1098,12 @@ namespace Burbulator
 
             SpreadsheetAscii irfFile = new SpreadsheetAscii();
 
-            double[] tempDataP = new double[tac_params.NChannels];
-            double[] tempDataS = new double[tac_params.NChannels];
-            double[] tempDatarP = new double[tac_params.NChannels];
-            double[] tempDatarS = new double[tac_params.NChannels];
-            double[] tempDatayP = new double[tac_params.NChannels];
-            double[] tempDatayS = new double[tac_params.NChannels];
+            double[] irfP = new double[tac_params.NChannels];
+            double[] irfS = new double[tac_params.NChannels];
+            double[] irfrP = new double[tac_params.NChannels];
+            double[] irfrS = new double[tac_params.NChannels];
+            double[] irfyP = new double[tac_params.NChannels];
+            double[] irfyS = new double[tac_params.NChannels];
 
             // Gaussian variance from FWHM: sigma^2 = FWHM^2 / (8 ln 2). With FWHM 0.3, sigma^2 ≈
             // 0.09 / 5.545 ≈ 0.0162.
@@ -1113,73 +1113,73 @@ namespace Burbulator
                 // Peak placed at 4 x FWHM so the rising edge is not cut off at time 0; with FWHM
                 // 0.3 the peak is at 1.2. The curve is not normalised, its peak is 1.
                 for (int i = 0; i < tac_params.NChannels; i++)
-                    tempDataP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) * (i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) /
+                    irfP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) * (i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) /
                       2 / denominator);
-                tempDataP.CopyTo(tempDataS, 0);
-                tempDataP.CopyTo(tempDatarP, 0);
-                tempDataP.CopyTo(tempDatarS, 0);
+                irfP.CopyTo(irfS, 0);
+                irfP.CopyTo(irfrP, 0);
+                irfP.CopyTo(irfrS, 0);
                 if (PIE.Checked)
                 {
                     // With PIE the yellow IRF is the same Gaussian moved back by half a laser
                     // period, so yellow is excited in the second half of each period.
                     for (int i = 0; i < tac_params.NChannels; i++)
-                        tempDatayP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value - tac_params.LaserPeriod / 2) *
+                        irfyP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value - tac_params.LaserPeriod / 2) *
                           (i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value - tac_params.LaserPeriod / 2) / 2 / denominator);
-                    tempDatayP.CopyTo(tempDatayS, 0);
+                    irfyP.CopyTo(irfyS, 0);
                 }
                 else
                 {
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataP.CopyTo(tempDatayS, 0);
+                    irfP.CopyTo(irfyP, 0);
+                    irfP.CopyTo(irfyS, 0);
                 }
 
             }
             else
             {
                 SpreadsheetAscii.SpreadsheetInfo TACInfo = irfFile.GetSpreadsheetInfo(tac_params.IRFFullName);
-                irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataP, 1);
+                irfFile.ReadY<double>(tac_params.IRFFullName, ref irfP, 1);
                 // A file's column count decides how many IRFs it holds: 2 = one p/s pair for all
                 // colours, 4 = green and red pairs with yellow copying green, 6 = one pair per
                 // colour. Any other count copies column 1 everywhere.
                 if (TACInfo.NColumns == 2)
                 {
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    tempDataP.CopyTo(tempDatarP, 0);
-                    tempDataS.CopyTo(tempDatarS, 0);
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataS.CopyTo(tempDatayS, 0);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    irfP.CopyTo(irfrP, 0);
+                    irfS.CopyTo(irfrS, 0);
+                    irfP.CopyTo(irfyP, 0);
+                    irfS.CopyTo(irfyS, 0);
                 }
                 else if (TACInfo.NColumns == 4)
                 {
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarP, 3);
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarS, 4);
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataS.CopyTo(tempDatayS, 0);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfrP, 3);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfrS, 4);
+                    irfP.CopyTo(irfyP, 0);
+                    irfS.CopyTo(irfyS, 0);
                 }
                 else if (TACInfo.NColumns == 6)
                 {
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarP, 3);
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatarS, 4);
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatayP, 5);
-                    irfFile.ReadY<double>(tac_params.IRFFullName, ref tempDatayS, 6);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfrP, 3);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfrS, 4);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfyP, 5);
+                    irfFile.ReadY<double>(tac_params.IRFFullName, ref irfyS, 6);
                 }
                 else
                 {
-                    tempDataP.CopyTo(tempDataS, 0);
-                    tempDataP.CopyTo(tempDatarP, 0);
-                    tempDataP.CopyTo(tempDatarS, 0);
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataP.CopyTo(tempDatayS, 0);
+                    irfP.CopyTo(irfS, 0);
+                    irfP.CopyTo(irfrP, 0);
+                    irfP.CopyTo(irfrS, 0);
+                    irfP.CopyTo(irfyP, 0);
+                    irfP.CopyTo(irfyS, 0);
                 }
             }
-            gpform.IrfP = tempDataP;
-            gpform.IrfS = tempDataS;
-            gpform.IrfrP = tempDatarP;
-            gpform.IrfrS = tempDatarS;
-            gpform.IrfyP = tempDatayP;
-            gpform.IrfyS = tempDatayS;
+            gpform.IrfP = irfP;
+            gpform.IrfS = irfS;
+            gpform.IrfrP = irfrP;
+            gpform.IrfrS = irfrS;
+            gpform.IrfyP = irfyP;
+            gpform.IrfyS = irfyS;
             gpform.ShowDialog();
         }
 
@@ -1356,8 +1356,8 @@ namespace Burbulator
             rundll.q_bg = new double[rundll.NChannels];
 
             // Load background pattern or calculate it
-            double[] bgDataP = new double[tac_params.NChannels]; // Background pattern, p and s
-            double[] bgDataS = new double[tac_params.NChannels];
+            double[] bgP = new double[tac_params.NChannels]; // Background pattern, p and s
+            double[] bgS = new double[tac_params.NChannels];
             // Parallel share of dark counts: from the pattern file's p/s sums, or half when it is
             // plain dark counts. E.g. sums 600 and 400 give 0.6.
             double fraction_parallel = 0; // I_dark 3D fraction
@@ -1365,8 +1365,8 @@ namespace Burbulator
             {
                 if (!BackgroundDark.Checked)
                 {
-                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 1, 2);
-                    fraction_parallel = aFSCon.SumPattern(bgDataP) / (aFSCon.SumPattern(bgDataP) + aFSCon.SumPattern(bgDataS));
+                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 1, 2);
+                    fraction_parallel = aFSCon.SumPattern(bgP) / (aFSCon.SumPattern(bgP) + aFSCon.SumPattern(bgS));
                 }
                 else fraction_parallel = 1 / 2.0;
 
@@ -1383,8 +1383,8 @@ namespace Burbulator
                     {
                         // Background files use the same column pairs as IRF files: 1–2 green, 3–4
                         // red, 5–6 yellow.
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 3, 4);
-                        fraction_parallel = aFSCon.SumPattern(bgDataP) / (aFSCon.SumPattern(bgDataP) + aFSCon.SumPattern(bgDataS));
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 3, 4);
+                        fraction_parallel = aFSCon.SumPattern(bgP) / (aFSCon.SumPattern(bgP) + aFSCon.SumPattern(bgS));
                     }
                     else fraction_parallel = 1 / 2.0;
 
@@ -1398,8 +1398,8 @@ namespace Burbulator
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 5, 6);
-                        fraction_parallel = aFSCon.SumPattern(bgDataP) / (aFSCon.SumPattern(bgDataP) + aFSCon.SumPattern(bgDataS));
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 5, 6);
+                        fraction_parallel = aFSCon.SumPattern(bgP) / (aFSCon.SumPattern(bgP) + aFSCon.SumPattern(bgS));
                     }
                     else fraction_parallel = 1 / 2.0;
 
@@ -1415,12 +1415,12 @@ namespace Burbulator
 
 
             // IRF - Just in case. We might not need these patterns for anything else than scatter.
-            double[] tempDataP = new double[tac_params.NChannels]; // IRF1
-            double[] tempDataS = new double[tac_params.NChannels]; // IRF1
-            double[] tempDatarP = new double[tac_params.NChannels]; // IRF2
-            double[] tempDatarS = new double[tac_params.NChannels]; // IRF2
-            double[] tempDatayP = new double[tac_params.NChannels]; // IRF3 (or PIE-offset IRF1)
-            double[] tempDatayS = new double[tac_params.NChannels]; // IRF3 (or PIE-offset IRF1)
+            double[] irfP = new double[tac_params.NChannels]; // IRF1
+            double[] irfS = new double[tac_params.NChannels]; // IRF1
+            double[] irfrP = new double[tac_params.NChannels]; // IRF2
+            double[] irfrS = new double[tac_params.NChannels]; // IRF2
+            double[] irfyP = new double[tac_params.NChannels]; // IRF3 (or PIE-offset IRF1)
+            double[] irfyS = new double[tac_params.NChannels]; // IRF3 (or PIE-offset IRF1)
             double[] chiP = new double[tac_params.NChannels]; // Parallel decay pattern
             double[] chiS = new double[tac_params.NChannels]; // Perpendicular decay pattern
             double fraction_p = 0; // Parallel fraction of the current pattern
@@ -1431,57 +1431,57 @@ namespace Burbulator
             if (GaussianIRF.Checked)
             {
                 for (int i = 0; i < tac_params.NChannels; i++)
-                    tempDataP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) * (i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) /
+                    irfP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) * (i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value) /
                       2 / denominator);
-                tempDataP.CopyTo(tempDataS, 0);
-                tempDataP.CopyTo(tempDatarP, 0);
-                tempDataP.CopyTo(tempDatarS, 0);
+                irfP.CopyTo(irfS, 0);
+                irfP.CopyTo(irfrP, 0);
+                irfP.CopyTo(irfrS, 0);
                 if (PIE.Checked)
                 {
                     for (int i = 0; i < tac_params.NChannels; i++)
-                        tempDatayP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value - tac_params.LaserPeriod / 2) *
+                        irfyP[i] = Math.Exp(-(i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value - tac_params.LaserPeriod / 2) *
                           (i * tac_params.TACdt - 4 * GaussianIRFfwhm.Value - tac_params.LaserPeriod / 2) / 2 / denominator);
-                    tempDatayP.CopyTo(tempDatayS, 0);
+                    irfyP.CopyTo(irfyS, 0);
                 }
                 else
                 {
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataP.CopyTo(tempDatayS, 0);
+                    irfP.CopyTo(irfyP, 0);
+                    irfP.CopyTo(irfyS, 0);
                 }
 
             }
             else
             {
                 SpreadsheetAscii.SpreadsheetInfo TACInfo = tempFile.GetSpreadsheetInfo(tac_params.IRFFullName);
-                tempFile.ReadY<double>(tac_params.IRFFullName, ref tempDataP, 1);
+                tempFile.ReadY<double>(tac_params.IRFFullName, ref irfP, 1);
                 if (TACInfo.NColumns == 2)
                 {
-                    tempFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    tempDataP.CopyTo(tempDatarP, 0);
-                    tempDataS.CopyTo(tempDatarS, 0);
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataS.CopyTo(tempDatayS, 0);
+                    tempFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    irfP.CopyTo(irfrP, 0);
+                    irfS.CopyTo(irfrS, 0);
+                    irfP.CopyTo(irfyP, 0);
+                    irfS.CopyTo(irfyS, 0);
                 }
                 else if (TACInfo.NColumns == 4)
                 {
-                    tempFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref tempDatarP, ref tempDatarS, 3, 4);
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataS.CopyTo(tempDatayS, 0);
+                    tempFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref irfrP, ref irfrS, 3, 4);
+                    irfP.CopyTo(irfyP, 0);
+                    irfS.CopyTo(irfyS, 0);
                 }
                 else if (TACInfo.NColumns == 6)
                 {
-                    tempFile.ReadY<double>(tac_params.IRFFullName, ref tempDataS, 2);
-                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref tempDatarP, ref tempDatarS, 3, 4);
-                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref tempDatayP, ref tempDatayS, 5, 6);
+                    tempFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref irfrP, ref irfrS, 3, 4);
+                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref irfyP, ref irfyS, 5, 6);
                 }
                 else
                 {
-                    tempDataP.CopyTo(tempDataS, 0);
-                    tempDataP.CopyTo(tempDatarP, 0);
-                    tempDataP.CopyTo(tempDatarS, 0);
-                    tempDataP.CopyTo(tempDatayP, 0);
-                    tempDataP.CopyTo(tempDatayS, 0);
+                    irfP.CopyTo(irfS, 0);
+                    irfP.CopyTo(irfrP, 0);
+                    irfP.CopyTo(irfrS, 0);
+                    irfP.CopyTo(irfyP, 0);
+                    irfP.CopyTo(irfyS, 0);
                 }
             }
 
@@ -1492,35 +1492,35 @@ namespace Burbulator
             {
                 if (!BackgroundDark.Checked)
                 {
-                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 1, 2);
-                    aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, tempDataP, tempDataS, bgDataP, bgDataS, aniso_params, ref chiP, ref chiS);
+                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 1, 2);
+                    aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, irfP, irfS, bgP, bgS, aniso_params, ref chiP, ref chiS);
                 }
-                else aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, tempDataP, tempDataS, aniso_params, ref chiP, ref chiS);
+                else aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, irfP, irfS, aniso_params, ref chiP, ref chiS);
                 // false means the pattern is not convolved again, since ScatterDark2PS already
                 // built it from the IRF. fraction_p is also written here but is overwritten before
                 // any species uses it.
-                aFSCon.VvVh2F(false, chiP, chiS, tempDataP, tempDataS, ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * rundll.Nactive), ref fraction_p);
+                aFSCon.VvVh2F(false, chiP, chiS, irfP, irfS, ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * rundll.Nactive), ref fraction_p);
                 if (RedON.Checked)
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 3, 4);
-                        aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, tempDatarP, tempDatarS, bgDataP, bgDataS, aniso_params, ref chiP, ref chiS);
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 3, 4);
+                        aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, irfrP, irfrS, bgP, bgS, aniso_params, ref chiP, ref chiS);
                     }
-                    else aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, tempDatarP, tempDatarS, aniso_params, ref chiP, ref chiS);
+                    else aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, irfrP, irfrS, aniso_params, ref chiP, ref chiS);
 
-                    aFSCon.VvVh2F(false, chiP, chiS, tempDatarP, tempDatarS, ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * rundll.Nactive + 2), ref fraction_p);
+                    aFSCon.VvVh2F(false, chiP, chiS, irfrP, irfrS, ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * rundll.Nactive + 2), ref fraction_p);
                 }
                 if (YellowON.Checked)
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgDataP, ref bgDataS, 5, 6);
-                        aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, tempDatayP, tempDatayS, bgDataP, bgDataS, aniso_params, ref chiP, ref chiS);
+                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 5, 6);
+                        aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, irfyP, irfyS, bgP, bgS, aniso_params, ref chiP, ref chiS);
                     }
-                    else aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, tempDatayP, tempDatayS, aniso_params, ref chiP, ref chiS);
+                    else aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, irfyP, irfyS, aniso_params, ref chiP, ref chiS);
 
-                    aFSCon.VvVh2F(false, chiP, chiS, tempDatayP, tempDatayS, ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * rundll.Nactive + 4), ref fraction_p);
+                    aFSCon.VvVh2F(false, chiP, chiS, irfyP, irfyS, ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * rundll.Nactive + 4), ref fraction_p);
                 }
             }
             // Then active species
@@ -1545,7 +1545,7 @@ namespace Burbulator
                     // Tau/rho decays are always convolved with the IRF; loaded files only when
                     // "Convolute loaded patterns" is ticked.
                     runbyconvolute = ConvoluteFiles.Checked | molecules_tr[j].UseTauRho.Checked;
-                    aFSCon.VvVh2F(runbyconvolute, chiP, chiS, tempDataP, tempDataS, ref rundll.F,
+                    aFSCon.VvVh2F(runbyconvolute, chiP, chiS, irfP, irfS, ref rundll.F,
                                     ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * i), ref fraction_p);
 
                     // VvVh2F returns the decay's own p fraction in fraction_p. When the override
@@ -1565,7 +1565,7 @@ namespace Burbulator
                         else
                             tempFile.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 3, 4);
                         runbyconvolute = ConvoluteFiles.Checked | molecules_tr[j].UseTauRho.Checked;
-                        aFSCon.VvVh2F(runbyconvolute, chiP, chiS, tempDatarP, tempDatarS,
+                        aFSCon.VvVh2F(runbyconvolute, chiP, chiS, irfrP, irfrS,
                                       ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * i + 2), ref fraction_p);
 
                         q_total = molecules_cw[j].QRedP.Value + molecules_cw[j].QRedS.Value;
@@ -1582,7 +1582,7 @@ namespace Burbulator
                         else
                             tempFile.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 5, 6);
                         runbyconvolute = ConvoluteFiles.Checked | molecules_tr[j].UseTauRho.Checked;
-                        aFSCon.VvVh2F(runbyconvolute, chiP, chiS, tempDatayP, tempDatayS,
+                        aFSCon.VvVh2F(runbyconvolute, chiP, chiS, irfyP, irfyS,
                                       ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * i + 4), ref fraction_p);
 
                         q_total = molecules_cw[j].QYellowP.Value + molecules_cw[j].QYellowS.Value;
