@@ -1342,7 +1342,7 @@ namespace Burbulator
             rundll.k_nrad = new double[rundll.Nactive * rundll.Nactive];
 
             FSConvolutions aFSCon = new FSConvolutions();
-            SpreadsheetAscii tempFile = new SpreadsheetAscii();
+            SpreadsheetAscii spreadsheet = new SpreadsheetAscii();
             aFSCon.TACOptions = tac_params;
             rundll.PulsedON = Convert.ToInt32(PulsedON.Checked);
             // One block of NTACChannels per channel per species, plus one more species-sized group
@@ -1365,7 +1365,7 @@ namespace Burbulator
             {
                 if (!BackgroundDark.Checked)
                 {
-                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 1, 2);
+                    spreadsheet.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 1, 2);
                     fraction_parallel = aFSCon.SumPattern(bgP) / (aFSCon.SumPattern(bgP) + aFSCon.SumPattern(bgS));
                 }
                 else fraction_parallel = 1 / 2.0;
@@ -1383,7 +1383,7 @@ namespace Burbulator
                     {
                         // Background files use the same column pairs as IRF files: 1–2 green, 3–4
                         // red, 5–6 yellow.
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 3, 4);
+                        spreadsheet.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 3, 4);
                         fraction_parallel = aFSCon.SumPattern(bgP) / (aFSCon.SumPattern(bgP) + aFSCon.SumPattern(bgS));
                     }
                     else fraction_parallel = 1 / 2.0;
@@ -1398,7 +1398,7 @@ namespace Burbulator
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 5, 6);
+                        spreadsheet.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 5, 6);
                         fraction_parallel = aFSCon.SumPattern(bgP) / (aFSCon.SumPattern(bgP) + aFSCon.SumPattern(bgS));
                     }
                     else fraction_parallel = 1 / 2.0;
@@ -1452,11 +1452,11 @@ namespace Burbulator
             }
             else
             {
-                SpreadsheetAscii.SpreadsheetInfo TACInfo = tempFile.GetSpreadsheetInfo(tac_params.IRFFullName);
-                tempFile.ReadY<double>(tac_params.IRFFullName, ref irfP, 1);
+                SpreadsheetAscii.SpreadsheetInfo TACInfo = spreadsheet.GetSpreadsheetInfo(tac_params.IRFFullName);
+                spreadsheet.ReadY<double>(tac_params.IRFFullName, ref irfP, 1);
                 if (TACInfo.NColumns == 2)
                 {
-                    tempFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    spreadsheet.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
                     irfP.CopyTo(irfrP, 0);
                     irfS.CopyTo(irfrS, 0);
                     irfP.CopyTo(irfyP, 0);
@@ -1464,16 +1464,16 @@ namespace Burbulator
                 }
                 else if (TACInfo.NColumns == 4)
                 {
-                    tempFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
-                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref irfrP, ref irfrS, 3, 4);
+                    spreadsheet.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    spreadsheet.ReadXY<double>(tac_params.IRFFullName, ref irfrP, ref irfrS, 3, 4);
                     irfP.CopyTo(irfyP, 0);
                     irfS.CopyTo(irfyS, 0);
                 }
                 else if (TACInfo.NColumns == 6)
                 {
-                    tempFile.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
-                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref irfrP, ref irfrS, 3, 4);
-                    tempFile.ReadXY<double>(tac_params.IRFFullName, ref irfyP, ref irfyS, 5, 6);
+                    spreadsheet.ReadY<double>(tac_params.IRFFullName, ref irfS, 2);
+                    spreadsheet.ReadXY<double>(tac_params.IRFFullName, ref irfrP, ref irfrS, 3, 4);
+                    spreadsheet.ReadXY<double>(tac_params.IRFFullName, ref irfyP, ref irfyS, 5, 6);
                 }
                 else
                 {
@@ -1492,7 +1492,7 @@ namespace Burbulator
             {
                 if (!BackgroundDark.Checked)
                 {
-                    tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 1, 2);
+                    spreadsheet.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 1, 2);
                     aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, irfP, irfS, bgP, bgS, aniso_params, ref chiP, ref chiS);
                 }
                 else aFSCon.ScatterDark2PS(background.QGreenScatter.Value, background.QGreenDark.Value, irfP, irfS, aniso_params, ref chiP, ref chiS);
@@ -1504,7 +1504,7 @@ namespace Burbulator
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 3, 4);
+                        spreadsheet.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 3, 4);
                         aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, irfrP, irfrS, bgP, bgS, aniso_params, ref chiP, ref chiS);
                     }
                     else aFSCon.ScatterDark2PS(background.QRedScatter.Value, background.QRedDark.Value, irfrP, irfrS, aniso_params, ref chiP, ref chiS);
@@ -1515,7 +1515,7 @@ namespace Burbulator
                 {
                     if (!BackgroundDark.Checked)
                     {
-                        tempFile.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 5, 6);
+                        spreadsheet.ReadXY<double>(tac_params.BgFullName, ref bgP, ref bgS, 5, 6);
                         aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, irfyP, irfyS, bgP, bgS, aniso_params, ref chiP, ref chiS);
                     }
                     else aFSCon.ScatterDark2PS(background.QYellowScatter.Value, background.QYellowDark.Value, irfyP, irfyS, aniso_params, ref chiP, ref chiS);
@@ -1541,7 +1541,7 @@ namespace Burbulator
                         aFSCon.TauRho2PS(molecules_tr[j].TauGreen.Value, molecules_tr[j].RhoGreen.Value, aniso_params,
                             ref chiP, ref chiS);
                     else
-                        tempFile.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 1, 2);
+                        spreadsheet.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 1, 2);
                     // Tau/rho decays are always convolved with the IRF; loaded files only when
                     // "Convolute loaded patterns" is ticked.
                     runbyconvolute = ConvoluteFiles.Checked | molecules_tr[j].UseTauRho.Checked;
@@ -1563,7 +1563,7 @@ namespace Burbulator
                             aFSCon.TauRho2PS(molecules_tr[j].TauRed.Value, molecules_tr[j].RhoRed.Value, aniso_params,
                               ref chiP, ref chiS);
                         else
-                            tempFile.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 3, 4);
+                            spreadsheet.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 3, 4);
                         runbyconvolute = ConvoluteFiles.Checked | molecules_tr[j].UseTauRho.Checked;
                         aFSCon.VvVh2F(runbyconvolute, chiP, chiS, irfrP, irfrS,
                                       ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * i + 2), ref fraction_p);
@@ -1580,7 +1580,7 @@ namespace Burbulator
                             aFSCon.TauRho2PS(molecules_tr[j].TauYellow.Value, molecules_tr[j].RhoYellow.Value, aniso_params,
                               ref chiP, ref chiS);
                         else
-                            tempFile.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 5, 6);
+                            spreadsheet.ReadXY<double>(molecules_tr[j].DecayPatternFullName, ref chiP, ref chiS, 5, 6);
                         runbyconvolute = ConvoluteFiles.Checked | molecules_tr[j].UseTauRho.Checked;
                         aFSCon.VvVh2F(runbyconvolute, chiP, chiS, irfyP, irfyS,
                                       ref rundll.F, ref rundll.lookup, (tac_params.NChannels) * (rundll.NChannels * i + 4), ref fraction_p);
